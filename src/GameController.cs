@@ -1,0 +1,3 @@
+public class GameController {
+	public static int curLevel;
+}

@@ -1,0 +1,3 @@
+public class PlayerData {
+	public static BoolPrefs isNotClickedDecay = new BoolPrefs("isNotClickedDecay");
+}
