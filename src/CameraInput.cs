@@ -68,7 +68,7 @@ public class CameraInput : MonoBehaviour {
 			}
 			if (TouchCount() == 0) {
                 DrawLineManager.instance.pointShift = new Vector2(0, 0);
-				if (transform.position.x != 0 || transform.position.y != 0) {
+				if (!lockShift && (transform.position.x != 0 || transform.position.y != 0)) {
 					// Blocks panning until the return tween completes, so a new touch cannot fight
 					// the tween.
 					lockShift = true;

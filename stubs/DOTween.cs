@@ -11,15 +11,13 @@ namespace DG.Tweening {
 	public static class ShortcutExtensions {
 		public static Tweener DOMove(this Transform target, Vector3 end, float duration) {
 			var tween = new Tweener();
-			var last = Engine.time;
-			var finish = last + (decimal)duration;
+			var from = target.position;
+			var start = Engine.time;
 			Action step = null;
-			// Each frame covers the share of the way left that it has of the time left.
+			// Moves evenly from where it starts to its end over its duration.
 			step = () => {
-				var k = Math.Min(1, (float)((Engine.time - last) / (finish - last)));
-				var p = target.position;
-				last = Engine.time;
-				target.position = new Vector3(p.x + (end.x - p.x) * k, p.y + (end.y - p.y) * k, p.z + (end.z - p.z) * k);
+				var k = Math.Min(1, (float)((Engine.time - start) / (decimal)duration));
+				target.position = new Vector3(from.x + (end.x - from.x) * k, from.y + (end.y - from.y) * k, from.z + (end.z - from.z) * k);
 				if (k < 1) Engine.Later(0, step);
 				else tween.complete?.Invoke();
 			};

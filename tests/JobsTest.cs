@@ -26,7 +26,7 @@ public class JobsTest {
 
 	[Fact]
 	public void ReleaseReturnsCamera() {
-		var lines = Run(1, "0 0 100 100\n0 0 250 100\n\n0 0 100 100\n0 0 300 100\n\n");
+		var lines = Run(1, "0 0 100 100\n0 0 250 100\n\n\n0 0 100 100\n0 0 300 100\n\n");
 		Shows("camera (-0.5, 0, -10) shift (0, 0)", lines[4]);
 		Shows("camera (0, 0, -10)", lines[5]);
 	}
