@@ -70,11 +70,11 @@ namespace UnityEngine {
 				if (s.enabled) s.Send("OnEnable");
 			}
 			foreach (var s in scripts.Where(s => !s.started && s.enabled)) { s.started = true; s.Send("Start"); }
+			foreach (var s in scripts.Where(s => s.enabled)) s.Send("Update");
 			foreach (var p in pending.Where(p => p.Item1 <= time).ToList()) {
 				pending.Remove(p);
 				p.Item2();
 			}
-			foreach (var s in scripts.Where(s => s.enabled)) s.Send("Update");
 		}
 	}
 
