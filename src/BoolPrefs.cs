@@ -8,7 +8,7 @@ public class BoolPrefs {
     {
         this.tag = tag;
         // A missing key reads as true; only a stored 0 gives false.
-        _val = PlayerPrefs.GetInt(tag, 1) == 1 ? true : false;
+        _val = PlayerPrefs.GetInt(tag, 1) == 1;
     }
     public bool val {
         get
