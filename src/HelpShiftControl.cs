@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using DG.Tweening;
 public class HelpShiftControl : MonoBehaviour {
 
 	public GameObject HelpDialog;
