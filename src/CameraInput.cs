@@ -62,7 +62,7 @@ public class CameraInput : MonoBehaviour {
 					var shift = lastPosition - curPosition;
 					ShiftCamera(shift);
                     // Line drawing offsets its points by the inverse of the camera position.
-                    DrawLineManager.instance.pointShift = - (Vector2)this.transform.position;
+                    DrawLineManager.instance.pointShift = -transform.position;
 					lastPosition = TouchPoint();
 				}	
 			}

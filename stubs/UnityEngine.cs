@@ -9,7 +9,6 @@ namespace UnityEngine {
 	public struct Vector2(float x, float y) {
 		public float x = x, y = y;
 		public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
-		public static Vector2 operator -(Vector2 a) => new Vector2(-a.x, -a.y);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 		public override string ToString() => $"({x + 0f:0.##}, {y + 0f:0.##})";
@@ -18,6 +17,7 @@ namespace UnityEngine {
 	public struct Vector3(float x, float y, float z) {
 		public float x = x, y = y, z = z;
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		public static Vector3 operator -(Vector3 a) => new Vector3(-a.x, -a.y, -a.z);
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
